@@ -8,9 +8,9 @@ using System.Linq;
 using System.Threading;
 
 namespace StandIns {
-	/// <summary>A registration as the hub stores it.</summary>
+	/// <summary>A registration as the hub stores it; the hub sets its expiration.</summary>
 	public sealed record StoredRegistration (string Id, string Platform, string PnsHandle, IReadOnlyList<string> Tags,
-		string? TemplateName, string? Template, DateTimeOffset Expiration);
+		string? TemplateName, string? Template, DateTimeOffset Expiration = default);
 
 	/// <summary>An installation as the hub stores it.</summary>
 	public sealed record StoredInstallation (string InstallationId, string? PushChannel, IReadOnlyList<string> Tags,
@@ -66,8 +66,9 @@ namespace StandIns {
 
 			public string NewRegistrationId () => Interlocked.Increment (ref nextId).ToString ("D12");
 
-			/// <summary>Creates the registration, or replaces the one with its id.</summary>
-			public void PutRegistration (StoredRegistration registration) => registrations [registration.Id] = registration;
+			/// <summary>Creates the registration, or replaces the one with its id; registrations live 90 days.</summary>
+			public StoredRegistration PutRegistration (StoredRegistration registration)
+				=> registrations [registration.Id] = registration with { Expiration = DateTimeOffset.UtcNow.AddDays (90) };
 
 			public bool DeleteRegistration (string id) => registrations.TryRemove (id, out _);
 
