@@ -47,6 +47,19 @@ namespace Android.App {
 
 		/// <summary>The app's context: its Application object, as on a device.</summary>
 		public static Content.Context Context => app;
+
+		/// <summary>
+		/// Android gives each app a data folder of its own, made at install. Here the program is the app:
+		/// its data folder, Environment.SpecialFolder.ApplicationData, is the one named by ANDROID_DATA_DIR,
+		/// else AppData beside the program, set before any app code runs.
+		/// </summary>
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void Install ()
+		{
+			var folder = Environment.GetEnvironmentVariable ("ANDROID_DATA_DIR") is { Length: > 0 } data ? data : Path.Combine (AppContext.BaseDirectory, "AppData");
+			Environment.SetEnvironmentVariable ("XDG_CONFIG_HOME", Path.GetFullPath (folder));
+			Directory.CreateDirectory (folder);
+		}
 	}
 }
 
