@@ -1,6 +1,7 @@
 // The installation API part of the example: starts the hub for the app, listens for saves, failures and pushes,
-// adds the tags, sets a template and a user id, prints the installation the hub stand-in then holds, and delivers
-// one push message through the FCM stand-in, doing the host's part.
+// adds the tags, sets a template and a user id, begins an installation update (one more save), prints the
+// installation the hub stand-in then holds, and delivers one push message through the FCM stand-in, doing the
+// host's part.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +26,7 @@ static class Installations {
 		NotificationHub.AddTags (tags);
 		NotificationHub.SetTemplate ("message", new InstallationTemplate { Body = "{\"data\":{\"message\":\"$(message)\"}}" });
 		NotificationHub.SetUserId ("user-1");
+		NotificationHub.BeginInstallationUpdate ();
 		if (failures > 0)
 			return 1;
 

@@ -251,26 +251,17 @@ namespace BackEnd.Tests {
 		}
 
 		[Fact]
-		public void A_batch_saves_once_at_its_end ()
+		public void Beginning_an_installation_update_saves_the_installation_as_it_stands ()
 		{
-			Start ("batch");
+			Start ("update");
 			var adapter = new RecordingAdapter ();
 			NotificationHub.Start (App, adapter);
+			NotificationHub.SetUserId ("before-update");
 
 			NotificationHub.BeginInstallationUpdate ();
-			NotificationHub.AddTag ("batched");
-			NotificationHub.SetUserId ("batched");
-			NotificationHub.SetTemplate ("batched", new InstallationTemplate { Body = "batched" });
-			Assert.Single (adapter.Saved);
-			NotificationHub.EndInstallationUpdate ();
-			var saved = adapter.Saved.Last ()!;
-			Assert.Equal ((2, "batched", "batched"), (adapter.Saved.Count, saved.Tags!.Cast<string> ().Single (), saved.UserId));
-
+			Assert.Equal ((3, "before-update"), (adapter.Saved.Count, adapter.Saved.Last ()!.UserId));
 			NotificationHub.Instance.BeginInstanceInstallationUpdate ();
-			NotificationHub.RemoveTag ("batched");
-			NotificationHub.RemoveTemplate ("batched");
-			NotificationHub.Instance.EndInstanceInstallationUpdate ();
-			Assert.Equal ((3, 0), (adapter.Saved.Count, adapter.Saved.Last ()!.Templates!.Count));
+			Assert.Equal (4, adapter.Saved.Count);
 		}
 
 		/// <summary>Starts the hub on the hub of this name, enabled, with no tags or user id left by another test.</summary>

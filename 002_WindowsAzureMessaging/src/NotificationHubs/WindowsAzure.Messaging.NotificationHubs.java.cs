@@ -255,24 +255,6 @@ namespace WindowsAzure.Messaging.NotificationHubs {
 			_members.InstanceMethods.InvokeAbstractVoidMethod ("beginInstanceInstallationUpdate.()V", this, null);
 		}
 
-		/// <summary>
-		/// Ends the batch that BeginInstallationUpdate started; the changes made in it are saved once.
-		/// </summary>
-		[Register ("endInstallationUpdate", "()V", "")]
-		public static unsafe void EndInstallationUpdate ()
-		{
-			_members.StaticMethods.InvokeVoidMethod ("endInstallationUpdate.()V", null);
-		}
-
-		/// <summary>
-		/// Ends the batch that BeginInstanceInstallationUpdate started on this hub object.
-		/// </summary>
-		[Register ("endInstanceInstallationUpdate", "()V", "")]
-		public unsafe void EndInstanceInstallationUpdate ()
-		{
-			_members.InstanceMethods.InvokeAbstractVoidMethod ("endInstanceInstallationUpdate.()V", this, null);
-		}
-
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.microsoft.windowsazure.messaging.notificationhubs']/class[@name='NotificationHub']/method[@name='clearInstanceTags' and count(parameter)=0]"
 		[Register ("clearInstanceTags", "()V", "")]
 		public unsafe void ClearInstanceTags ()

@@ -1,7 +1,7 @@
 // Stands in for the Java library's class com.microsoft.windowsazure.messaging.notificationhubs.NotificationHub
 // (working replacement): the app's one hub. It keeps the installation's id (made once), tags, templates and user
-// id, and after each change saves a copy through its adapter, first visited by the PushChannelVisitor and the
-// visitors given, unless it is disabled or inside a batch (ending the batch saves once); the listeners hear the
+// id, and after each change, or when an installation update begins, saves a copy through its adapter, first
+// visited by the PushChannelVisitor and the visitors given, unless it is disabled; the listeners hear the
 // outcome. Push messages from FCM (here the FCM stand-in) go to its listener. The static members act on the one
 // instance.
 using System;
@@ -23,7 +23,6 @@ namespace com.microsoft.windowsazure.messaging.notificationhubs {
 		InstallationAdapter.ErrorListener? failureListener;
 		NotificationListener? listener;
 		bool enabled = true;
-		bool updating;
 
 		NotificationHub ()
 		{
@@ -65,7 +64,6 @@ namespace com.microsoft.windowsazure.messaging.notificationhubs {
 		public static void setInstallationSavedListener (InstallationAdapter.Listener? listener) => instance.setInstanceInstallationSavedListener (listener);
 		public static void setInstallationSaveFailureListener (InstallationAdapter.ErrorListener? listener) => instance.setInstanceInstallationSaveFailureListener (listener);
 		public static void beginInstallationUpdate () => instance.beginInstanceInstallationUpdate ();
-		public static void endInstallationUpdate () => instance.endInstanceInstallationUpdate ();
 
 		public bool isInstanceEnabled () => enabled;
 
@@ -124,14 +122,8 @@ namespace com.microsoft.windowsazure.messaging.notificationhubs {
 		public void setInstanceInstallationSavedListener (InstallationAdapter.Listener? listener) => savedListener = listener;
 		public void setInstanceInstallationSaveFailureListener (InstallationAdapter.ErrorListener? listener) => failureListener = listener;
 
-		/// <summary>Holds the saves back until the batch ends.</summary>
-		public void beginInstanceInstallationUpdate () => updating = true;
-
-		public void endInstanceInstallationUpdate ()
-		{
-			updating = false;
-			save ();
-		}
+		/// <summary>Saves the installation as it stands, at once.</summary>
+		public void beginInstanceInstallationUpdate () => save ();
 
 		bool saveIf (bool changed)
 		{
@@ -142,7 +134,7 @@ namespace com.microsoft.windowsazure.messaging.notificationhubs {
 
 		void save ()
 		{
-			if (!enabled || updating || adapter == null)
+			if (!enabled || adapter == null)
 				return;
 			var saved = new Installation ();
 			saved.setInstallationId (installation.getInstallationId ());
