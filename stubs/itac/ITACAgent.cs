@@ -1,6 +1,7 @@
 // Stands in for the Java library com.dramebex.itac (a working replacement): the integrity agent. init reads
 // the vouchers of a folder; check looks at the stand-in device (its file system root is ITAC_DEVICE_ROOT,
-// default /) and at the vouchers read at init, and calls the listener back only when nothing is raised.
+// default /: an su binary, a hooking framework's files) and at the vouchers read at init, and calls the
+// listener back only when nothing is raised.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,6 +15,12 @@ namespace com.dramebex.itac {
 		static readonly string [] suPaths = {
 			"system/bin/su", "system/xbin/su", "system/sbin/su", "sbin/su", "su/bin/su", "vendor/bin/su",
 			"data/local/su", "data/local/bin/su", "data/local/xbin/su",
+		};
+
+		/// <summary>Where a known hooking framework leaves its files on an Android device.</summary>
+		static readonly string [] hookPaths = {
+			"system/framework/XposedBridge.jar", "system/lib/libxposed_art.so", "system/lib/libsubstrate.so",
+			"system/lib64/libsubstrate.so", "data/local/tmp/frida-server", "data/local/tmp/re.frida.server",
 		};
 
 		/// <summary>Each voucher read at init, by path, with the hash of its bytes; null until init succeeds.</summary>
@@ -58,7 +65,8 @@ namespace com.dramebex.itac {
 				status.bits |= ITACStatus.ITAC_S_ROOT_DETECTED;
 			if (Debugger.IsAttached)
 				status.bits |= ITACStatus.ITAC_S_DEBUG_DETECTED;
-			// No hooking framework is known to the stand-in, so ITAC_S_HOOK_DETECTED is never raised.
+			if (hookPaths.Any (p => File.Exists (Path.Combine (DeviceRoot (), p))))
+				status.bits |= ITACStatus.ITAC_S_HOOK_DETECTED;
 			if (vouchers.Any (v => !File.Exists (v.Key) || !Hash (v.Key).AsSpan ().SequenceEqual (v.Value)))
 				status.bits |= ITACStatus.ITAC_S_IV_CHECK_FAILED;
 			if (status.bits != ITACStatus.ITAC_S_NONE)

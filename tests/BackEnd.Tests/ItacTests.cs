@@ -37,6 +37,7 @@ namespace BackEnd.Tests {
 		[InlineData ("")]
 		[InlineData ("voucher changed")]
 		[InlineData ("rooted")]
+		[InlineData ("hooked")]
 		public void Check_passes_only_on_a_sound_device (string fault)
 		{
 			using var device = new Device ();
@@ -44,16 +45,17 @@ namespace BackEnd.Tests {
 			Assert.Same (ITACResult.ItacOk, wrapper.Initialize ());
 			if (fault == "voucher changed")
 				File.WriteAllText (Path.Combine (device.Data, "a.acv"), "forged");
-			if (fault == "rooted") {
-				Directory.CreateDirectory (Path.Combine (device.Root, "system/xbin"));
-				File.WriteAllText (Path.Combine (device.Root, "system/xbin/su"), "");
+			if (fault is "rooted" or "hooked") {
+				string path = Path.Combine (device.Root, fault == "rooted" ? "system/xbin/su" : "system/framework/XposedBridge.jar");
+				Directory.CreateDirectory (Path.GetDirectoryName (path)!);
+				File.WriteAllText (path, "");
 			}
 
 			var result = wrapper.Check (out bool passed, out ITACStatus status);
 
 			Assert.Same (fault == "" ? ITACResult.ItacOk : ITACResult.ItacEFail, result);
 			Assert.Equal (fault == "", passed);
-			Assert.Equal ((fault == "rooted", false, false, fault == "voucher changed"),
+			Assert.Equal ((fault == "rooted", false, fault == "hooked", fault == "voucher changed"),
 				(status.IsRooted, status.IsDebugDetected, status.IsHookDetected, status.IsIVFailed));
 		}
 
