@@ -22,8 +22,6 @@ namespace com.dramebex.itac {
 
 		public int getValue () => value;
 
-		public string name () => constant;
-
 		public override string ToString () => constant;
 
 		/// <summary>The constants in declaration order, in a new array, as Java's values().</summary>

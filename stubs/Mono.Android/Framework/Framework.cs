@@ -100,8 +100,6 @@ namespace Java.IO {
 			}
 			return false;
 		}
-
-		public override string ToString () => path;
 	}
 }
 

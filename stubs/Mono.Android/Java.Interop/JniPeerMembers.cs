@@ -11,7 +11,7 @@ namespace Java.Interop {
 		{
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
-			InstanceMethods = new JniInstanceMethods (this);
+			InstanceMethods = new JniInstanceMethods ();
 			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields ();
 			StaticFields = new JniStaticFields (this);
@@ -35,13 +35,6 @@ namespace Java.Interop {
 		}
 
 		public sealed unsafe class JniInstanceMethods {
-			readonly JniPeerMembers members;
-
-			internal JniInstanceMethods (JniPeerMembers members)
-			{
-				this.members = members;
-			}
-
 			/// <summary>
 			/// A binding gets a new object of its stub Java class; any other managed type (a class
 			/// implementing a Java interface) is its own Java object, bound when the peer sets its handle.

@@ -70,8 +70,6 @@ namespace com.microsoft.windowsazure.messaging {
 			public static RegistrationType valueOf (string name)
 				=> values ().FirstOrDefault (v => v.enumName == name) ?? throw new ArgumentException ($"No enum constant RegistrationType.{name}");
 
-			public string name () => enumName;
-
 			public override string ToString () => enumName;
 		}
 	}
