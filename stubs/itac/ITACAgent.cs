@@ -32,6 +32,9 @@ namespace com.dramebex.itac {
 		static string DeviceRoot ()
 			=> Environment.GetEnvironmentVariable ("ITAC_DEVICE_ROOT") is { Length: > 0 } root ? root : "/";
 
+		/// <summary>True when any of these files lies under the stand-in device's root.</summary>
+		static bool OnDevice (string [] paths) => paths.Any (p => File.Exists (Path.Combine (DeviceRoot (), p)));
+
 		public string getDeviceID ()
 		{
 			var machineId = Path.Combine (DeviceRoot (), "etc/machine-id");
@@ -61,11 +64,11 @@ namespace com.dramebex.itac {
 			if (listener == null || status == null)
 				return ITACResult.ITAC_E_INVALID_PARAM;
 			status.bits = ITACStatus.ITAC_S_NONE;
-			if (suPaths.Any (p => File.Exists (Path.Combine (DeviceRoot (), p))))
+			if (OnDevice (suPaths))
 				status.bits |= ITACStatus.ITAC_S_ROOT_DETECTED;
 			if (Debugger.IsAttached)
 				status.bits |= ITACStatus.ITAC_S_DEBUG_DETECTED;
-			if (hookPaths.Any (p => File.Exists (Path.Combine (DeviceRoot (), p))))
+			if (OnDevice (hookPaths))
 				status.bits |= ITACStatus.ITAC_S_HOOK_DETECTED;
 			if (vouchers.Any (v => !File.Exists (v.Key) || !Hash (v.Key).AsSpan ().SequenceEqual (v.Value)))
 				status.bits |= ITACStatus.ITAC_S_IV_CHECK_FAILED;
