@@ -22,6 +22,16 @@ namespace BackEnd.Tests {
 		}
 
 		[Fact]
+		public void Initialize_on_a_first_run_makes_the_data_folder_and_copies_into_it ()
+		{
+			using var device = new Device ();
+			Directory.Delete (device.Data);
+
+			Assert.Same (ITACResult.ItacOk, new ITACWrapper ().Initialize ());
+			Assert.Equal (Device.Voucher, File.ReadAllBytes (Path.Combine (device.Data, "a.acv")));
+		}
+
+		[Fact]
 		public void Without_a_voucher_initialize_finds_none_and_check_is_not_allowed ()
 		{
 			using var device = new Device ();

@@ -74,9 +74,9 @@ namespace ACA.Android
 
         private string CopyStoreToFilesDir()
         {
-            // Vouchers go to the app's private data folder; this path is also what the agent is
-            // told to read from.
-            var dataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            // Vouchers go to the app's private data folder, made if it is not there yet (else the
+            // path is empty); this path is also what the agent is told to read from.
+            var dataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create);
             var assetManager = Application.Context.Assets;
             var list = assetManager.List("data");
 
