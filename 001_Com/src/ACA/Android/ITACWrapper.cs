@@ -29,11 +29,9 @@ namespace ACA.Android
         {
            _itacAgent = new ITACAgent();
             
-            string storeFilePath = GetVoucherPath();
-            var option = new ITACInitOptions(global::Android.App.Application.Context, storeFilePath);
-            var result = _itacAgent.Init(option);
-
-            return result;
+            string voucherFolderPath = GetVoucherPath();
+            var option = new ITACInitOptions(global::Android.App.Application.Context, voucherFolderPath);
+            return _itacAgent.Init(option);
         }
 
         /// <summary>
@@ -43,15 +41,14 @@ namespace ACA.Android
         public ITACResult Check(out bool passed, out ITACStatus status)
         {
             ResetCheck();
-            var status2 = new ITACStatus();
+            status = new ITACStatus();
             // Passes this as both listener and token; OnCheckPassed counts a pass only when the
             // same token comes back.
-            var result = _itacAgent.Check(this, this, status2);
+            var result = _itacAgent.Check(this, this, status);
 
             // Read after Check returns, so it depends on the callback having run synchronously
             // inside Check.
             passed = CheckPassed;
-            status = status2;
             return result;
         }
 
@@ -111,7 +108,7 @@ namespace ACA.Android
                     {
                         // Copies in 1024-byte chunks until Read returns 0, so a file of any
                         // length, including an empty one, is copied whole.
-                        read = inFileReader.BaseStream.Read(buffer, 0, 1024);
+                        read = inFileReader.BaseStream.Read(buffer, 0, buffer.Length);
                         if (read > 0)
                         {
                             outFileWriter.BaseStream.Write(buffer, 0, read);
