@@ -64,9 +64,9 @@ namespace WindowsAzure.Messaging
 
       // StartCreateInstance picks the constructor for GetType(), so a managed subclass gets its
       // own Java peer.
-      global::Java.Interop.JniObjectReference _o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+      global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
       // Adopt the new local ref so it becomes the handle this wrapper owns.
-      SetHandle (_o.Handle, JniHandleOwnership.TransferLocalRef);
+      SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
       _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
     }
 
