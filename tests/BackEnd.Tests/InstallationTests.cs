@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BackEnd.Tests {
 	/// <summary>
-	/// The installation API (jobs 11-19) through the bindings, on the hub and FCM stand-ins. The library keeps one hub
+	/// The installation API through the bindings, on the hub and FCM stand-ins. The library keeps one hub
 	/// for the app, so each test starts it on a hub of its own and undoes the listeners and visitors it set.
 	/// </summary>
 	public class InstallationTests {

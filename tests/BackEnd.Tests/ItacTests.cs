@@ -6,7 +6,7 @@ using Com.Dramebex.Itac;
 using Xunit;
 
 namespace BackEnd.Tests {
-	/// <summary>The integrity check (jobs 1-3), through ITACWrapper and the bindings, on the itac stand-in.</summary>
+	/// <summary>The integrity check, through ITACWrapper and the bindings, on the itac stand-in.</summary>
 	public class ItacTests {
 		[Fact]
 		public void Initialize_copies_the_vouchers_and_deletes_only_stale_ones ()

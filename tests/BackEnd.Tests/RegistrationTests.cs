@@ -7,7 +7,7 @@ using WindowsAzure.Messaging;
 using Xunit;
 
 namespace BackEnd.Tests {
-	/// <summary>The registration API (jobs 4-10), through the bindings, on the hub stand-in.</summary>
+	/// <summary>The registration API, through the bindings, on the hub stand-in.</summary>
 	public class RegistrationTests {
 		const string Full = "Endpoint=sb://tests.servicebus.windows.net/;SharedAccessKeyName=DefaultFullSharedAccessSignature;SharedAccessKey=secret";
 
